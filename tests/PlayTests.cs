@@ -142,4 +142,16 @@ public class PlayTests
 		Assert.DoesNotContain(" plays ", Game.output.ToString());
 	}
 
+	[Fact]
+	public void Pops_and_laughs_play_their_clips()
+	{
+		Game.Play();
+		GameObject pers = Spread()[0];
+		Game.Tap(Ball(pers));
+		Game.Tap(pers);
+		string played = Game.output.ToString();
+		Assert.Matches(@"(?m)^sound plays 02_Bubble_in_0[146]$", played);
+		Assert.Matches(@"(?m)^sound2 plays (auch_0[24]|ay_0[1256]|oy_0[678])$", played);
+		Assert.Matches(@"(?m)^sound plays laugh_0[34678]$", played);
+	}
 }
