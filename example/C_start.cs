@@ -59,7 +59,8 @@ public class C_start
 			string line = "  " + o.name + " at " + Math.Round(p.x) + " " + Math.Round(p.y);
 			Text text = o.GetComponent<Text>();
 			if (text != null) line += ", text \"" + text.text + "\" font " + text.fontSize;
-			if (o.GetComponent<Animator>() != null) line += ", animator " + o.GetComponent<Animator>().GetInteger("anim_sost");
+			Animator animator = o.GetComponent<Animator>();
+			if (animator != null) line += ", animator " + animator.GetInteger("anim_sost");
 			if (o.renderer != null) line += ", alpha " + Math.Round(o.renderer.material.GetColor("_Color").w, 2);
 			if (o.GetComponent<Button>() != null) line += ", button";
 			Console.WriteLine(line);

@@ -12,7 +12,8 @@ public class PlayTests
 	static int Balloons(GameObject pers) { return Children(pers).Count(o => o.GetComponent<BoxCollider2D>() == null && o.activeSelf); }
 	static GameObject Ball(GameObject pers) { return Children(pers).Single(o => o.GetComponent<BoxCollider2D>() != null); }
 	static int Anim(GameObject pers) { return pers.GetComponent<Animator>().GetInteger("anim_sost"); }
-	static string[] Tallies() { return PlayerLoop.objects.Select(o => o.GetComponent<Text>()).Where(t => t != null).Select(t => t.text).ToArray(); }
+	static Text[] Texts() { return PlayerLoop.objects.Select(o => o.GetComponent<Text>()).Where(t => t != null).ToArray(); }
+	static string[] Tallies() { return Texts().Select(t => t.text).ToArray(); }
 
 	/// <summary>
 	/// Puts the characters 4 apart on one line, so that no two of them overlap.
@@ -83,7 +84,7 @@ public class PlayTests
 		PlayerLoop.Wait(0.2f);
 		Assert.True(border.activeSelf);
 		Assert.All(Tallies(), text => Assert.Equal("  -  0", text));
-		Assert.All(PlayerLoop.objects.Select(o => o.GetComponent<Text>()).Where(t => t != null), t => Assert.Equal(1920 / 12, t.fontSize));
+		Assert.All(Texts(), t => Assert.Equal(1920 / 12, t.fontSize));
 		GameObject pers = Spread()[0];
 		int left = Balloons(pers);
 		Game.Tap(Ball(pers));
