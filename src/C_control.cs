@@ -152,6 +152,7 @@ public class C_control : MonoBehaviour {
 		}
 		if (pers.transform.position.x > restart)
 		{
+			animat(pers, 0);
 			costCshar(pers, false);
 		}
 		// A character that falls below y -12 is reset to animation state 0 and respawned with new

@@ -7,7 +7,11 @@ public class C_menu : MonoBehaviour {
 	
 	void Awake()
 	{
-		// Saves the current in-memory Sound so that the HasKey check in Start always finds a key.
+		// Reads the saved Sound first, so the saves below keep the player's last choice.
+		if (PlayerPrefs.HasKey("Sound"))
+		{
+			Manager.Inst.Sound = PlayerPrefs.GetInt("Sound");
+		}
 		if(Manager.Inst.Sound ==1)
 		{
 			fon_sound_1.SetActive(true);
@@ -63,7 +67,7 @@ public class C_menu : MonoBehaviour {
 		{
 			Btn_Vert.SetActive(false);
 			PlayerPrefs.SetInt("Orientatioon_Port", 0);
-			Screen.orientation = ScreenOrientation.LandscapeRight;
+			Screen.orientation = ScreenOrientation.LandscapeLeft;
 		}
 
 		// Push setup is put off by 3 seconds after the menu starts.

@@ -32,14 +32,18 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void A_saved_orientation_is_applied_when_the_menu_starts()
+	public void Saved_orientation_and_sound_are_applied_when_the_menu_starts()
 	{
 		Game.Reset();
 		PlayerPrefs.SetInt("Orientatioon_Port", 0);
+		PlayerPrefs.SetInt("Sound", 0);
 		C_start.Boot();
-		Assert.Equal(ScreenOrientation.LandscapeRight, Screen.orientation);
+		Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
 		Assert.Equal(0, Manager.Inst.Orientatioon_Port);
 		Assert.False(Game.Find("Btn_Vert").activeSelf);
+		Assert.Equal(0, Manager.Inst.Sound);
+		Assert.Equal(0, PlayerPrefs.GetInt("Sound"));
+		Assert.True(Game.Find("Btn_Sound").activeSelf);
 	}
 
 	[Fact]
