@@ -51,7 +51,6 @@ public class C_control : MonoBehaviour {
 	private int pepa_int, dg_int, gf_int, rv_int, pig_int;
 
 	private RaycastHit2D hit;
-	private Animator animator;
 
 	/// <summary>
 	/// Picks up the saved sound setting before Start runs. A Sound value other than 0 or 1 leaves
@@ -723,8 +722,7 @@ public class C_control : MonoBehaviour {
 	/// </summary>
 	private void animat(GameObject pers, int sostAnim)
 	{
-		animator = pers.GetComponent<Animator> ();
-		animator.SetInteger ("anim_sost", sostAnim);
+		pers.GetComponent<Animator> ().SetInteger ("anim_sost", sostAnim);
 	}
 	
 	
